@@ -213,6 +213,60 @@ namespace ProDownloaderX
     }
     
     /// <summary>
+    /// Interfaz de eventos de IProDownloaderEvents para clientes .NET
+    /// </summary>
+    [ComEventInterface(typeof(IProDownloaderEvents), typeof(IProDownloaderEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IProDownloaderEvents_Event
+    {
+        /// <summary>
+        /// OnActivate
+        /// </summary>
+        event IProDownloaderEvents_OnActivateEventHandler OnActivate;
+        
+        /// <summary>
+        /// OnClick
+        /// </summary>
+        event IProDownloaderEvents_OnClickEventHandler OnClick;
+        
+        /// <summary>
+        /// OnCreate
+        /// </summary>
+        event IProDownloaderEvents_OnCreateEventHandler OnCreate;
+        
+        /// <summary>
+        /// OnDblClick
+        /// </summary>
+        event IProDownloaderEvents_OnDblClickEventHandler OnDblClick;
+        
+        /// <summary>
+        /// OnDestroy
+        /// </summary>
+        event IProDownloaderEvents_OnDestroyEventHandler OnDestroy;
+        
+        /// <summary>
+        /// OnDeactivate
+        /// </summary>
+        event IProDownloaderEvents_OnDeactivateEventHandler OnDeactivate;
+        
+        /// <summary>
+        /// OnKeyPress
+        /// </summary>
+        event IProDownloaderEvents_OnKeyPressEventHandler OnKeyPress;
+        
+        /// <summary>
+        /// OnPaint
+        /// </summary>
+        event IProDownloaderEvents_OnPaintEventHandler OnPaint;
+        
+        /// <summary>
+        /// OnStatusChanged
+        /// </summary>
+        event IProDownloaderEvents_OnStatusChangedEventHandler OnStatusChanged;
+    }
+    
+    /// <summary>
     /// Envoltorio de RCW para interfaz IProDownloader
     /// </summary>
     [Guid("543C2D9F-E14D-4DD5-A2D5-9D0BC9A6F13A")]
@@ -220,6 +274,134 @@ namespace ProDownloaderX
     [ComImport()]
     public interface IProDownloader
     {
+        #region Propiedades
+        /// <summary>
+        /// Visible
+        /// </summary>
+        [DispId(201)]
+        bool Visible { get; set; }
+        
+        /// <summary>
+        /// AxBorderStyle
+        /// </summary>
+        [DispId(204)]
+        TxActiveFormBorderStyle AxBorderStyle { get; set; }
+        
+        /// <summary>
+        /// Color
+        /// </summary>
+        [DispId(-501)]
+        uint Color { get; set; }
+        
+        /// <summary>
+        /// KeyPreview
+        /// </summary>
+        [DispId(205)]
+        bool KeyPreview { get; set; }
+        
+        /// <summary>
+        /// PixelsPerInch
+        /// </summary>
+        [DispId(206)]
+        int PixelsPerInch { get; set; }
+        
+        /// <summary>
+        /// PrintScale
+        /// </summary>
+        [DispId(207)]
+        TxPrintScale PrintScale { get; set; }
+        
+        /// <summary>
+        /// Scaled
+        /// </summary>
+        [DispId(208)]
+        bool Scaled { get; set; }
+        
+        /// <summary>
+        /// Active
+        /// </summary>
+        [DispId(209)]
+        bool Active { get; }
+        
+        /// <summary>
+        /// DropTarget
+        /// </summary>
+        [DispId(210)]
+        bool DropTarget { get; set; }
+        
+        /// <summary>
+        /// HelpFile
+        /// </summary>
+        [DispId(211)]
+        string HelpFile { get; set; }
+        
+        /// <summary>
+        /// ScreenSnap
+        /// </summary>
+        [DispId(212)]
+        bool ScreenSnap { get; set; }
+        
+        /// <summary>
+        /// SnapBuffer
+        /// </summary>
+        [DispId(213)]
+        int SnapBuffer { get; set; }
+        
+        /// <summary>
+        /// DoubleBuffered
+        /// </summary>
+        [DispId(214)]
+        bool DoubleBuffered { get; set; }
+        
+        /// <summary>
+        /// AlignDisabled
+        /// </summary>
+        [DispId(215)]
+        bool AlignDisabled { get; }
+        
+        /// <summary>
+        /// VisibleDockClientCount
+        /// </summary>
+        [DispId(216)]
+        int VisibleDockClientCount { get; }
+        
+        /// <summary>
+        /// Enabled
+        /// </summary>
+        [DispId(-514)]
+        bool Enabled { get; set; }
+        
+        /// <summary>
+        /// FileURL
+        /// </summary>
+        [DispId(202)]
+        string FileURL { get; set; }
+        
+        /// <summary>
+        /// FileLocal
+        /// </summary>
+        [DispId(203)]
+        string FileLocal { get; set; }
+        
+        /// <summary>
+        /// Username
+        /// </summary>
+        [DispId(219)]
+        string Username { get; set; }
+        
+        /// <summary>
+        /// Password
+        /// </summary>
+        [DispId(220)]
+        string Password { get; set; }
+        
+        /// <summary>
+        /// Puerto
+        /// </summary>
+        [DispId(221)]
+        int Puerto { get; set; }
+        #endregion
+
         #region Métodos
         /// <summary>
         /// Dispatch id -552 is the standard automation id for showing a control's about box. It
@@ -271,5 +453,176 @@ namespace ProDownloaderX
         /// </summary>
         [DispId(218)]
         public virtual extern void StopDescarga();
+        
+        /// <summary>
+        /// Visible
+        /// </summary>
+        [DispId(201)]
+        public virtual extern bool Visible { get; set; }
+        
+        /// <summary>
+        /// AxBorderStyle
+        /// </summary>
+        [DispId(204)]
+        public virtual extern TxActiveFormBorderStyle AxBorderStyle { get; set; }
+        
+        /// <summary>
+        /// Color
+        /// </summary>
+        [DispId(-501)]
+        public virtual extern uint Color { get; set; }
+        
+        /// <summary>
+        /// KeyPreview
+        /// </summary>
+        [DispId(205)]
+        public virtual extern bool KeyPreview { get; set; }
+        
+        /// <summary>
+        /// PixelsPerInch
+        /// </summary>
+        [DispId(206)]
+        public virtual extern int PixelsPerInch { get; set; }
+        
+        /// <summary>
+        /// PrintScale
+        /// </summary>
+        [DispId(207)]
+        public virtual extern TxPrintScale PrintScale { get; set; }
+        
+        /// <summary>
+        /// Scaled
+        /// </summary>
+        [DispId(208)]
+        public virtual extern bool Scaled { get; set; }
+        
+        /// <summary>
+        /// Active
+        /// </summary>
+        [DispId(209)]
+        public virtual extern bool Active { get; }
+        
+        /// <summary>
+        /// DropTarget
+        /// </summary>
+        [DispId(210)]
+        public virtual extern bool DropTarget { get; set; }
+        
+        /// <summary>
+        /// HelpFile
+        /// </summary>
+        [DispId(211)]
+        public virtual extern string HelpFile { get; set; }
+        
+        /// <summary>
+        /// ScreenSnap
+        /// </summary>
+        [DispId(212)]
+        public virtual extern bool ScreenSnap { get; set; }
+        
+        /// <summary>
+        /// SnapBuffer
+        /// </summary>
+        [DispId(213)]
+        public virtual extern int SnapBuffer { get; set; }
+        
+        /// <summary>
+        /// DoubleBuffered
+        /// </summary>
+        [DispId(214)]
+        public virtual extern bool DoubleBuffered { get; set; }
+        
+        /// <summary>
+        /// AlignDisabled
+        /// </summary>
+        [DispId(215)]
+        public virtual extern bool AlignDisabled { get; }
+        
+        /// <summary>
+        /// VisibleDockClientCount
+        /// </summary>
+        [DispId(216)]
+        public virtual extern int VisibleDockClientCount { get; }
+        
+        /// <summary>
+        /// Enabled
+        /// </summary>
+        [DispId(-514)]
+        public virtual extern bool Enabled { get; set; }
+        
+        /// <summary>
+        /// FileURL
+        /// </summary>
+        [DispId(202)]
+        public virtual extern string FileURL { get; set; }
+        
+        /// <summary>
+        /// FileLocal
+        /// </summary>
+        [DispId(203)]
+        public virtual extern string FileLocal { get; set; }
+        
+        /// <summary>
+        /// Username
+        /// </summary>
+        [DispId(219)]
+        public virtual extern string Username { get; set; }
+        
+        /// <summary>
+        /// Password
+        /// </summary>
+        [DispId(220)]
+        public virtual extern string Password { get; set; }
+        
+        /// <summary>
+        /// Puerto
+        /// </summary>
+        [DispId(221)]
+        public virtual extern int Puerto { get; set; }
+        
+        /// <summary>
+        /// OnActivate
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnActivateEventHandler OnActivate;
+        
+        /// <summary>
+        /// OnClick
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnClickEventHandler OnClick;
+        
+        /// <summary>
+        /// OnCreate
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnCreateEventHandler OnCreate;
+        
+        /// <summary>
+        /// OnDblClick
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnDblClickEventHandler OnDblClick;
+        
+        /// <summary>
+        /// OnDestroy
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnDestroyEventHandler OnDestroy;
+        
+        /// <summary>
+        /// OnDeactivate
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnDeactivateEventHandler OnDeactivate;
+        
+        /// <summary>
+        /// OnKeyPress
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnKeyPressEventHandler OnKeyPress;
+        
+        /// <summary>
+        /// OnPaint
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnPaintEventHandler OnPaint;
+        
+        /// <summary>
+        /// OnStatusChanged
+        /// </summary>
+        public virtual extern event IProDownloaderEvents_OnStatusChangedEventHandler OnStatusChanged;
     }
 }
