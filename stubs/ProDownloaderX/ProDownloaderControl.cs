@@ -104,12 +104,18 @@ namespace ProDownloaderX.Stub
                 {
                     webClient.Credentials = new NetworkCredential(this.Username, this.Password);
                 }
-                webClient.DownloadFileCompleted += (sender, e) => this.BeginInvoke((MethodInvoker) delegate
+                webClient.DownloadFileCompleted += (sender, e) =>
                 {
-                    this.client = null;
-                    webClient.Dispose();
-                    this.RaiseStatus(e.Cancelled ? Stopped : e.Error != null ? Failed : Done);
-                });
+                    if (this.IsHandleCreated)
+                    {
+                        this.BeginInvoke((MethodInvoker) delegate
+                        {
+                            this.client = null;
+                            webClient.Dispose();
+                            this.RaiseStatus(e.Cancelled ? Stopped : e.Error != null ? Failed : Done);
+                        });
+                    }
+                };
                 webClient.DownloadFileAsync(uri.Uri, this.FileLocal);
             }
             catch (Exception)
