@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ProDownloaderX;
 using ProDownloaderX.Stub;
@@ -86,6 +87,36 @@ public class ProDownloaderTests
             Assert.Empty(removed);
             Assert.Equal(new[] { 4 }, kept);
         }
+    }
+
+    [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+    private delegate int QueryInterfaceCall(IntPtr self, ref Guid iid, out IntPtr ppv);
+
+    [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+    private delegate int ReferenceCountCall(IntPtr self);
+
+    // Kept for the whole run: the runtime releases the object through them.
+    private static readonly QueryInterfaceCall QueryInterface = AnswerDefaultInterface;
+    private static readonly ReferenceCountCall ReferenceCount = self => 1;
+
+    [Fact]
+    public void NativeObjectCastsToProDownloader()
+    {
+        // A native object that answers IUnknown and its default interface, as the control does.
+        IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * 3);
+        Marshal.WriteIntPtr(vtable, 0, Marshal.GetFunctionPointerForDelegate(QueryInterface));
+        Marshal.WriteIntPtr(vtable, IntPtr.Size, Marshal.GetFunctionPointerForDelegate(ReferenceCount));
+        Marshal.WriteIntPtr(vtable, IntPtr.Size * 2, Marshal.GetFunctionPointerForDelegate(ReferenceCount));
+        IntPtr unknown = Marshal.AllocHGlobal(IntPtr.Size);
+        Marshal.WriteIntPtr(unknown, vtable);
+        Assert.NotNull((ProDownloader) Marshal.GetObjectForIUnknown(unknown));
+    }
+
+    private static int AnswerDefaultInterface(IntPtr self, ref Guid iid, out IntPtr ppv)
+    {
+        bool known = iid == new Guid("00000000-0000-0000-C000-000000000046") || iid == typeof(IProDownloader).GUID;
+        ppv = known ? self : IntPtr.Zero;
+        return known ? 0 : unchecked((int) 0x80004002);
     }
 
     /// <summary>Sends each message to the control's window, with the mouse at (5, 5).</summary>

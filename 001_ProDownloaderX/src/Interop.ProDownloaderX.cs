@@ -131,7 +131,7 @@ namespace ProDownloaderX
     /// <summary>
     /// Envoltorio de RCW para clase coclass ProDownloaderX
     /// </summary>
-    [Guid("DF879E4B-FD71-4787-9CEF-434B2998F94F")]
+    [Guid("543C2D9F-E14D-4DD5-A2D5-9D0BC9A6F13A")]
     [ComImport]
     [CoClass(typeof(ProDownloaderClass))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
