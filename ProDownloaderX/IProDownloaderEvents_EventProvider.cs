@@ -93,11 +93,11 @@ namespace ProDownloaderX
         /// The key code is passed by reference in both directions. A handler can overwrite it, and
         /// the new value goes back to the control.
         /// </summary>
-        public void OnKeyPress(ref short a)
+        public void OnKeyPress(ref short Key)
         {
             if (this.m_OnKeyPressDelegate != null)
             {
-                this.m_OnKeyPressDelegate(ref a);
+                this.m_OnKeyPressDelegate(ref Key);
             }
         }
 
@@ -112,11 +112,11 @@ namespace ProDownloaderX
         /// <summary>
         /// The status value goes to the handler unchanged. Its meaning is defined by the control.
         /// </summary>
-        public void OnStatusChanged(int a)
+        public void OnStatusChanged(int estatus)
         {
             if (this.m_OnStatusChangedDelegate != null)
             {
-                this.m_OnStatusChangedDelegate(a);
+                this.m_OnStatusChangedDelegate(estatus);
             }
         }
 
