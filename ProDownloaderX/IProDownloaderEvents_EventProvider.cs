@@ -170,9 +170,9 @@ namespace ProDownloaderX
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            // This identifier matches the Guid on the IProDownloaderEvents interface. The
-            // connection point found must be the one that raises those events.
-            Guid tmpguid = new Guid(0xBD436ABA, 0xB21F, 0x4A69, 0x98, 0x17, 0xE1, 0xE7, 0x5F, 0x56, 0x3C, 0x41);
+            // The connection point found must be the one that raises the IProDownloaderEvents
+            // events.
+            Guid tmpguid = typeof(IProDownloaderEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out tempConnectionPoint);
             this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
