@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ProDownloaderX;
+using ProDownloaderX.Stub;
 
 /// <summary>
 /// Example.exe URL FILE [USER PASSWORD PORT]: downloads URL into FILE and prints each status.
@@ -17,7 +18,7 @@ static class Program
         }
         // On Windows COM creates the registered control here (new ProDownloader()); without COM
         // the stand-in from stubs/ takes its place.
-        ProDownloader dl = new ProDownloaderX.Stub.ProDownloaderControl();
+        ProDownloader dl = new ProDownloaderControl();
         dl.FileURL = args[0];
         dl.FileLocal = args[1];
         if (args.Length == 5)
@@ -31,16 +32,16 @@ static class Program
         {
             Console.WriteLine("status " + estatus);
             last = estatus;
-            if (estatus != 1)
+            if (estatus != ProDownloaderControl.Downloading)
             {
                 Application.ExitThread();
             }
         };
         dl.StartDescarga();
-        if (last == 1)
+        if (last == ProDownloaderControl.Downloading)
         {
             Application.Run();
         }
-        return last == 2 ? 0 : 1;
+        return last == ProDownloaderControl.Done ? 0 : 1;
     }
 }
